@@ -318,11 +318,10 @@ public class ExifInterface {
 	/// <summary>The first value of an attribute as a number; null where it is absent or not a number.</summary>
 	double? Number (string tag)
 	{
-		var v = Find (tag);
-		double x = double.NaN;
-		if (v != null && !(v.Format is ASCII or UNDEFINED ? TryNumber (Text (v), out x) : !double.IsNaN (x = Number (v, 0))))
+		if (Find (tag) is not Value v)
 			return null;
-		return v == null || double.IsNaN (x) || double.IsInfinity (x) ? null : x;
+		double x = v.Format is ASCII or UNDEFINED ? (TryNumber (Text (v), out var parsed) ? parsed : double.NaN) : Number (v, 0);
+		return double.IsFinite (x) ? x : null;
 	}
 
 	// The Java class's calls of its own overridable members: a managed subclass's override answers them.
